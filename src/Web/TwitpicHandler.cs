@@ -1,0 +1,42 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Drawing;
+
+namespace TweetyBackup.Web
+{
+    public sealed class TwitpicHandler : BaseWebClass
+    {
+        private const string TWITPICBASEURLFULLIMAGE = "http://twitpic.com/show/full";
+
+        public TwitpicHandler()
+        {
+
+        }
+
+        public static System.Drawing.Image GetImageByTwitpicURL(string URL)
+        {
+            try
+            {
+                // Komplettierung der URL
+                string AbsoluteURL = ShortURLResolver.ResolveURL(URL);
+                // Only the path and query of the resolved link are kept, so the image is always
+                // requested from the full-image address, whatever host the link pointed to.
+                string TwitpicURL = TWITPICBASEURLFULLIMAGE + new Uri(AbsoluteURL).PathAndQuery;
+
+                // Lade Image der Twitpic-URL
+                HttpWebRequest request = HttpWebRequest.Create(TwitpicURL) as HttpWebRequest;
+                request.Timeout = 20000;
+                return Image.FromStream(request.GetResponse().GetResponseStream());
+            }
+            catch (Exception ex)
+            {                
+                ex.ToString();
+                // Any failure, such as a timeout or data that is not an image, yields null instead
+                // of an exception.
+                return null;
+            }
+        }
+
+    }
+}
