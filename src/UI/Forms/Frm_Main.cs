@@ -82,6 +82,7 @@ namespace TweetyBackup.UI.Forms
 
         private void button_Start_Click(object sender, EventArgs e)
         {
+            ClearStatus();
             NewStatus("Fetching tweet list");
             // The loop runs on the UI thread, so the window is repainted by hand or the status
             // list would stay stale until the loop ends.
