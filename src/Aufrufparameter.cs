@@ -20,7 +20,7 @@ namespace TweetyBackup
         }
 
         /// <summary>
-        /// The first entry is the program path, and it is scanned like the others.
+        /// The first entry is the program path and is skipped.
         /// </summary>
         public static Aufrufparameter ParseCommandline()
         {
@@ -34,27 +34,26 @@ namespace TweetyBackup
 
             string[] args = Environment.GetCommandLineArgs();
 
-            foreach (string Argument in args)
+            foreach (string Argument in args.Skip(1))
             {
                 if (Argument.Contains("="))
                 {
-                    // The prefix match ignores case. The value is the text after the first '=' and
-                    // before any second one, so a value containing '=' is cut short.
+                    // The prefix match ignores case. The value is all the text after the first '='.
                     if (Argument.ToUpper().StartsWith("OUTPUTDIR"))
                     {
-                        try { Ergebnis.OutputDir = Argument.Split(new char[] { '=' })[1]; }
+                        try { Ergebnis.OutputDir = Argument.Split(new char[] { '=' }, 2)[1]; }
                         catch (Exception ex) { ex.ToString(); Ergebnis.OutputDir = null; }
                     }
 
                     if (Argument.ToUpper().StartsWith("TWITTERNAME"))
                     {
-                        try { Ergebnis.TwitterName = Argument.Split(new char[] { '=' })[1]; }
+                        try { Ergebnis.TwitterName = Argument.Split(new char[] { '=' }, 2)[1]; }
                         catch (Exception ex) { ex.ToString(); Ergebnis.TwitterName = null; }
                     }
+                    continue;
                 }
 
-                // Matches the word anywhere in an argument, including inside a value given after
-                // '='.
+                // Matches the word anywhere in an argument that holds no '='.
                 if (Argument.ToUpper().Contains("AUTOCLOSE"))
                 {
                     Ergebnis.AutoClose = true;

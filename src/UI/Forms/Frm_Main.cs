@@ -32,6 +32,12 @@ namespace TweetyBackup.UI.Forms
             // SelectedIndexChanged, which applies the language and saves the setting again.
             comboBox_Language.Text = new Settings().Language;
             ChangeLanguage(comboBox_Language.Text);
+
+            Aufrufparameter Parameter = Aufrufparameter.ParseCommandline();
+            textBox_OutputDir.Text = Parameter.OutputDir;
+            textBox_ScreenName.Text = Parameter.TwitterName;
+            if (Parameter.RunBackup && button_Start.Enabled) { button_Start_Click(this, EventArgs.Empty); }
+            if (Parameter.AutoClose) { Close(); }
         }
 
         private void comboBox_Language_SelectedIndexChanged(object sender, EventArgs e)
