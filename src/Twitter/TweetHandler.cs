@@ -12,7 +12,8 @@ namespace TweetyBackup.Twitter
 
         /// <summary>
         /// Returns one object per post from a single timeline request. Text, time, the entered
-        /// name, links and hashtags are copied, and mentions stay empty.
+        /// name, links and hashtags are copied, and mentions stay empty. Returns null when the
+        /// request fails.
         /// </summary>
         public static List<CustomTweetObject> GetTweets_OnlyText(string ScreenName, decimal SinceStatusId)
         {
@@ -21,6 +22,7 @@ namespace TweetyBackup.Twitter
             // Lade alle Tweets vom user auf seiner Timeline
             UserTimelineOptions Optionen = GetDefaultTimelineOptions(ScreenName, SinceStatusId);
             TwitterResponse<TwitterStatusCollection> TweetListResponse = TwitterTimeline.UserTimeline(Optionen);
+            if (TweetListResponse.ResponseObject == null) { return null; }
 
             foreach (TwitterStatus Tweet in TweetListResponse.ResponseObject)
             {

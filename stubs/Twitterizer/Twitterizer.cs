@@ -1,7 +1,7 @@
 // Stand-in for the Twitterizer library, which no registry here serves: only the members that
 // TweetyBackup's TweetHandler calls. It requests statuses/user_timeline.json of Twitter's REST
 // API v1, or of the address in the environment variable TWITTER_API_BASE_ADDRESS (host and path,
-// no scheme), and parses the JSON answer.
+// no scheme), and parses the JSON answer. A failed request gives a response without an object.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -53,9 +53,16 @@ namespace Twitterizer
             }
 
             string json;
-            using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+            try
             {
-                json = client.DownloadString(address);
+                using (WebClient client = new WebClient { Encoding = Encoding.UTF8 })
+                {
+                    json = client.DownloadString(address);
+                }
+            }
+            catch (WebException)
+            {
+                return new TwitterResponse<TwitterStatusCollection>();
             }
 
             TwitterStatusCollection statuses = new TwitterStatusCollection();

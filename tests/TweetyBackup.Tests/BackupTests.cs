@@ -52,6 +52,12 @@ namespace TweetyBackup.Tests
                 Assert.Equal(5, status.Items.Count);
                 Assert.EndsWith("Fetching tweet list", (string)status.Items[0]);
                 Assert.EndsWith("Done! 3 tweets written.", (string)status.Items[4]);
+
+                // An account the API does not know fails the request.
+                Field<TextBox>(form, "textBox_ScreenName").Text = "nobody";
+                start.PerformClick();
+                Assert.Equal(2, status.Items.Count);
+                Assert.EndsWith("Fetching tweet list failed", (string)status.Items[1]);
             }
             Assert.Equal(3, Directory.GetFiles(folder).Length);
             Assert.Equal("second http://t.co/x #tag", File.ReadAllText(Path.Combine(folder, "backupfan_" + Local(2, 11, 30, 2).ToString("yyyy-MM-dd_HH-mm-ss") + ".txt")));

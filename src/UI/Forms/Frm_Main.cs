@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.IO;
@@ -95,7 +96,9 @@ namespace TweetyBackup.UI.Forms
             Refresh();
             int i = 0;
             // The whole list is fetched before any file is written.
-            foreach (CustomTweetObject Tweet in TweetHandler.GetTweets_OnlyText(textBox_ScreenName.Text, -1))
+            List<CustomTweetObject> Tweets = TweetHandler.GetTweets_OnlyText(textBox_ScreenName.Text, -1);
+            if (Tweets == null) { NewStatus("Fetching tweet list failed"); return; }
+            foreach (CustomTweetObject Tweet in Tweets)
             {
                 i++;
                 NewStatus("Writing tweet with timestamp " + Tweet.Zeitpunkt.ToString());
