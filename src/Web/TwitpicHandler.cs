@@ -27,7 +27,14 @@ namespace TweetyBackup.Web
                 // Lade Image der Twitpic-URL
                 HttpWebRequest request = HttpWebRequest.Create(TwitpicURL) as HttpWebRequest;
                 request.Timeout = 20000;
-                return Image.FromStream(request.GetResponse().GetResponseStream());
+                // The image keeps its stream for its whole life, so it reads a copy in memory and
+                // the response is disposed, which gives its connection back.
+                using (WebResponse response = request.GetResponse())
+                {
+                    MemoryStream data = new MemoryStream();
+                    response.GetResponseStream().CopyTo(data);
+                    return Image.FromStream(data);
+                }
             }
             catch (Exception ex)
             {                
