@@ -27,7 +27,7 @@ namespace TweetyBackup.UI.Forms
         private void ChangeLanguage(string LangCode)
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(Frm_About));
-            resources.ApplyResources(this, this.Name, new System.Globalization.CultureInfo(LangCode));
+            resources.ApplyResources(this, "$this", new System.Globalization.CultureInfo(LangCode));
             foreach (Control c in this.Controls)
             {
                 resources.ApplyResources(c, c.Name, new System.Globalization.CultureInfo(LangCode));
