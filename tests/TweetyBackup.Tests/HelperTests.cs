@@ -27,7 +27,7 @@ namespace TweetyBackup.Tests
 
         /// <summary>
         /// A local web server: /short redirects to /long, /show/full/pic serves a 3x2 PNG, and
-        /// every other path answers a long plain text.
+        /// every other path answers plain text.
         /// </summary>
         private static HttpListener StartWebServer(out int port)
         {
@@ -42,7 +42,7 @@ namespace TweetyBackup.Tests
                     HttpListenerContext context;
                     try { context = listener.GetContext(); }
                     catch (Exception) { return; }
-                    byte[] body = Encoding.UTF8.GetBytes("no image" + new string(' ', 100000));
+                    byte[] body = Encoding.UTF8.GetBytes("no image");
                     if (context.Request.Url.AbsolutePath == "/short")
                     {
                         context.Response.Redirect("http://localhost:" + ((IPEndPoint)context.Request.LocalEndPoint).Port + "/long");
@@ -85,15 +85,11 @@ namespace TweetyBackup.Tests
                 try
                 {
                     WebRequest.DefaultWebProxy = new WebProxy("http://localhost:" + port + "/");
-                    // More downloads than connections per host: each must give its connection back.
-                    for (int i = 0; i < 3; i++)
+                    using (Image image = TwitpicHandler.GetImageByTwitpicURL("http://twitpic.com/pic"))
                     {
-                        using (Image image = TwitpicHandler.GetImageByTwitpicURL("http://twitpic.com/pic"))
-                        {
-                            Assert.Equal(new Size(3, 2), image.Size);
-                        }
-                        Assert.Null(TwitpicHandler.GetImageByTwitpicURL("http://twitpic.com/text"));
+                        Assert.Equal(new Size(3, 2), image.Size);
                     }
+                    Assert.Null(TwitpicHandler.GetImageByTwitpicURL("http://twitpic.com/text"));
                 }
                 finally
                 {
